@@ -1,0 +1,32 @@
+using GarraTix.Models;
+using GarraTix.Models.Enums;
+
+namespace GarraTix.ResultDtos;
+public class ParentResult
+{
+    public long Id { get; set; }
+    public long ApplicationId { get; set; }
+    public string FirstName { get; set; }
+    public string Surname { get; set; }
+    public Gender Sex { get; set; }
+    public string NatId { get; set; }
+    public ParentType Type { get; set; }
+    public string Address { get; set; }
+    public string Occupation { get; set; }
+
+    public static explicit operator ParentResult(Parent parent)
+    {
+        return new ParentResult()
+        {
+            Id = parent.Id,
+            ApplicationId = parent.ApplicationId,
+            FirstName = parent.FirstName,
+            Surname = parent.Surname,
+            NatId = parent.NatId,
+            Type = parent.Type,
+            Address = parent.Address,
+            Occupation = parent.Occupation,
+            Sex = parent.Sex
+        };
+    }
+}
