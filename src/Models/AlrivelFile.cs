@@ -1,6 +1,6 @@
 using GarraTix.Models.Enums;
 
-namespace GarraTix.Models;
+namespace GarraTix.ExtensionMethods;
 
 public class AlrivelFile
 {

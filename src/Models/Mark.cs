@@ -55,7 +55,7 @@ public class Mark
     public static string GetSymbol(int percentageMark, FormLevel level, ExamBoard examBoard = ExamBoard.Cambridge)
     {
         string symbol = string.Empty;
-        if (level == FormLevel.Form)
+        if (level == FormLevel.Junior)
         {
             if (percentageMark >= 80)
             {
@@ -231,7 +231,7 @@ public class Mark
     {
         try
         {
-            if (level == FormLevel.Form || level == FormLevel.Ordinary)
+            if (level == FormLevel.Junior || level == FormLevel.Ordinary)
             {
                 return percentageMark >= 50;
             }

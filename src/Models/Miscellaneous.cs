@@ -4,11 +4,9 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using ExtensionMethods;
-using GarraTix.Controllers;
 using GarraTix.Dtos;
-using GarraTix.Enums;
+using GarraTix.Models.Enums;
 using GarraTix.Models;
-using GarraTix.ViewModels;
 using static GarraTix.ExtensionMethods.AlrivelFile;
 
 namespace GarraTix.Models

@@ -7,7 +7,7 @@ public class RegisterResult
 {
     public long Id { get; set; }
     public string StudentId { get; set; }
-    public State State { get; set; }
+    public Models.Enums.State State { get; set; }
     public long DayId { get; set; }
     public virtual Day Day { get; set; }
     public virtual StudentDto Student { get; set; }

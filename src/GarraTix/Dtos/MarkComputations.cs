@@ -8,7 +8,7 @@ public class MarkComputations
     {
         string symbol = string.Empty;
 
-        if (level == FormLevel.Grade7)
+        if (level == FormLevel.Junior)
         {
             if (percentageMark >= 80) symbol = "a";
             else if (percentageMark >= 70) symbol = "b";
@@ -78,7 +78,7 @@ public class MarkComputations
     
     public static bool IsPass(int percentageMark, FormLevel level)
     {
-        if (level == FormLevel.Grade7 || level == FormLevel.Ordinary)
+        if (level == FormLevel.Junior || level == FormLevel.Ordinary)
         {
             if (percentageMark >= 50) return true;
         }
@@ -92,7 +92,7 @@ public class MarkComputations
     
     public static int PassMark(FormLevel level)
     {
-        return level == FormLevel.Grade7 || level == FormLevel.Ordinary ? 50 : 45;
+        return level == FormLevel.Junior || level == FormLevel.Ordinary ? 50 : 45;
     }
     
     public static int ForeCastMark(IEnumerable<int> marks)

@@ -1,5 +1,6 @@
 using GarraTix.Models;
 using GarraTix.Models.Enums;
+using ExtensionMethods;
 
 namespace GarraTix.Dtos;
 

@@ -1,5 +1,6 @@
 using System.Text;
 using GarraTix.Models;
+using ExtensionMethods;
 
 namespace GarraTix.Dtos;
 

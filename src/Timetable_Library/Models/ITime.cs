@@ -1,6 +1,6 @@
 using GarraTix.Models;
 using GarraTix.PostDtos;
-using static GarraTix.Models.Enums;
+using GarraTix.Models.Enums;
 
 namespace GarraTix.Timesheet.Models
 {

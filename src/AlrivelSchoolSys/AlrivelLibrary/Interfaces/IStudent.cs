@@ -1,6 +1,6 @@
 using GarraTix.Dtos;
 using GarraTix.Models;
-using static GarraTix.Models.Enums;
+using GarraTix.Models.Enums;
 using GarraTix.PostDtos;
 
 namespace GarraTix.Interfaces

@@ -1,10 +1,8 @@
-namespace GarraTix.Models
+namespace GarraTix.Models.Enums
 {
     /// <summary>
     /// List of enumerations
     /// </summary>
-    public static class Enums
-    {
         public enum Database { School, Accounts, Library }
 
         public enum AgreeType { StronglyDisagree, Disagree, Neutral, Agree, StronglyAgree }
@@ -80,6 +78,5 @@ namespace GarraTix.Models
         public enum AuthType { Email, Phone }
 
         public enum TypeOfTable { Class, Teacher, Master }
-    }
 
 }

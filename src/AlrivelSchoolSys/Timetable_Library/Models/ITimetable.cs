@@ -1,5 +1,5 @@
 using GarraTix.Models;
-using static GarraTix.Models.Enums;
+using GarraTix.Models.Enums;
 
 namespace GarraTix.Timetable.Models
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Text.Json.Serialization;
-using static GarraTix.Models.Enums;
+using GarraTix.Models.Enums;
 
 namespace GarraTix.Models
 {

@@ -1,0 +1,6 @@
+namespace GarraTix.Dtos;
+
+public class AdminVariance
+{
+    public float Rating { get; set; }
+}

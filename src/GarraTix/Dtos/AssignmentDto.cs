@@ -1,0 +1,5 @@
+namespace GarraTix.Dtos;
+
+public class AssignmentDto
+{
+}

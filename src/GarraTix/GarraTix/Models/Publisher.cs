@@ -1,0 +1,7 @@
+namespace GarraTix.Models
+{
+    public class Publisher
+    {
+        public string Name { get; set; }
+    }
+}

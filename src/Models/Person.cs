@@ -1,0 +1,5 @@
+namespace GarraTix.Models;
+
+public class Person
+{
+}
