@@ -32,11 +32,14 @@ public class RecordTests
 
         var copy = (Copy)new CopyPost { Id = "C1", BookId = 4, Condition = BookCondition.Good, IsAvailable = true };
         copy.Book = book;
-        Assert.Equal(("C1", 4, BookCondition.Good, true, book), ((CopyResult)copy is var c ? (c.Id, c.BookId, c.Condition, c.IsAvailable, c.Book) : default));
+        var copyResult = (CopyResult)copy;
+        Assert.Equal(("C1", 4, BookCondition.Good, true, book), (copyResult.Id, copyResult.BookId, copyResult.Condition, copyResult.IsAvailable, copyResult.Book));
         var contribution = (Contribution)new ContributionPost { Id = 1, BookId = 4, AuthorId = 7 };
-        Assert.Equal((1, 4, 7), ((ContributionResult)contribution is var r ? (r.Id, r.BookId, r.AuthorId) : default));
+        var contributionResult = (ContributionResult)contribution;
+        Assert.Equal((1, 4, 7), (contributionResult.Id, contributionResult.BookId, contributionResult.AuthorId));
         var transaction = (BookTransaction)new BookTransactionPost { Id = 3, CopyId = "C1", BorrowerId = "KS001", Type = Direction.Return, Description = "Back" };
-        Assert.Equal((3L, "C1", "KS001", Direction.Return, "Back"), ((BookTransactionResult)transaction is var t ? (t.Id, t.CopyId, t.BorrowerId, t.Type, t.Description) : default));
+        var transactionResult = (BookTransactionResult)transaction;
+        Assert.Equal((3L, "C1", "KS001", Direction.Return, "Back"), (transactionResult.Id, transactionResult.CopyId, transactionResult.BorrowerId, transactionResult.Type, transactionResult.Description));
         Assert.Null(new Book().Edition);
         Assert.Equal(("1st", "3rd", "4th"), (new Book { EditionNumber = 1 }.Edition, new Book { EditionNumber = 3 }.Edition, new Book { EditionNumber = 4 }.Edition));
     }
@@ -122,7 +125,8 @@ public class RecordTests
         Assert.Equal(meeting.StartTime.AddMinutes(30), meeting.EndTime);
         Assert.Equal((true, false, false), (meeting.IsCurrent, meeting.Expired, meeting.IsDue));
         Assert.Equal((meeting.EndTime, true, false, false), (result.EndTime, result.IsCurrent, result.Expired, result.IsDue));
-        Assert.Equal(("Revision", TypeOfMeeting.Jitsi), ((MeetingPost)meeting).Topic is var topic ? (topic, ((MeetingPost)meeting).Type) : default);
+        var post = (MeetingPost)meeting;
+        Assert.Equal(("Revision", TypeOfMeeting.Jitsi), (post.Topic, post.Type));
         var due = new MeetingResult { StartTime = DateTime.Now.AddHours(1), Duration = 30 };
         Assert.Equal((false, false, true), (due.IsCurrent, due.Expired, due.IsDue));
         var expired = new Meeting { StartTime = DateTime.Now.AddHours(-2), Duration = 30 };
@@ -208,7 +212,8 @@ public class RecordTests
         Assert.Null(((NewsDto)new Newsletter()).Teacher);
         var back = (Newsletter)news;
         Assert.Equal((2L, "Sports day", "T1", "sports.pdf", "On Friday", newsletter.PostDate), (back.Id, back.Headline, back.TeacherId, back.Name, back.Text, back.PostDate));
-        Assert.Equal(("Sports day", true), ((Newsletter)new NewsletterPost { Headline = "Sports day", IsPublic = true } is var n ? (n.Headline, n.IsPublic) : default));
+        var posted = (Newsletter)new NewsletterPost { Headline = "Sports day", IsPublic = true };
+        Assert.Equal(("Sports day", true), (posted.Headline, posted.IsPublic));
 
         var profile = new TeacherProfile { Id = 3, Title = "BEd", Teacher = new Teacher { Id = "T1" } };
         var profileDto = (ProfileDto)profile;
