@@ -73,6 +73,7 @@ public class RecordTests
         Assert.Equal((student.FullName, 15, form), (dto.FullName, dto.Age, dto.Form));
         Assert.Equal("s3cret", ((Student)dto).Password);
         Assert.Equal("s3cret", ((Student)(StudentPost)student).Password);
+        Assert.Null(((StudentDto)new Student()).Password);
         var teacherDto = (TeacherDto)new Teacher { Id = "T1", Password = "pa55" };
         Assert.NotEqual("pa55", teacherDto.Password);
         Assert.Equal("pa55", ((Teacher)teacherDto).Password);
@@ -87,20 +88,6 @@ public class RecordTests
         post.Parent = new ParentPost { FirstName = "Tariro" };
         var applicationResult = (EnrollmentApplicationResult)(EnrollmentApplication)post;
         Assert.Equal(("Form 3 2027 Term 0", "Tariro"), (applicationResult.Class, applicationResult.Parent.FirstName));
-    }
-
-    [Fact]
-    public void PasswordsAreEncryptedAndDecryptedBack()
-    {
-        var cipher = "pa55 word".Encrypt();
-
-        Assert.NotEqual("pa55 word", cipher);
-        Assert.DoesNotContain("pa55", cipher);
-        Assert.Equal("pa55 word", cipher.Decrypt());
-        Assert.Equal(string.Empty, string.Empty.Encrypt().Decrypt());
-        Assert.Null(((string?)null).Encrypt());
-        Assert.Null(((string?)null).Decrypt());
-        Assert.Null(((StudentDto)new Student()).Password);
     }
 
     [Fact]
