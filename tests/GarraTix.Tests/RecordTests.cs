@@ -1,4 +1,3 @@
-using ExtensionMethods;
 using GarraTix.Dtos;
 using GarraTix.Models;
 using GarraTix.Models.Enums;
