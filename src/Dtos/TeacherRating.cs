@@ -107,11 +107,11 @@ namespace GarraTix.Dtos
                 var average = sum_y / n;
                 if (((result - average) / average) > 0.1)
                 {
-                    result = (result * 0.25) + average;
+                    result = ((result - average) * 0.25) + average;
                 }
                 else if (((result - average) / average) < -0.1)
                 {
-                    result = average - (result * 0.25);
+                    result = average - ((average - result) * 0.25);
                 }
 
                 if (result < 0 || result > 5)

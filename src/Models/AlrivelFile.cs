@@ -19,20 +19,20 @@ public class AlrivelFile
             "jpeg" => "image/jpeg",
             "jpg" => "image/jpeg",
             "mp4" => "video/mp4",
-            "mpeg" => "video/mpg",
+            "mpeg" => "video/mpeg",
             "odp" => "application/vnd.oasis.opendocument.presentation",
             "ods" => "application/vnd.oasis.opendocument.spreadsheet",
             "odt" => "application/vnd.oasis.opendocument.text",
             "png" => "image/png",
             "pdf" => "application/pdf",
             "ppt" => "application/vnd.ms-powerpoint",
-            "pptx" => "application/vnd.open-xmlformats-officedocument.presentationml.presentation",
+            "pptx" => "application/vnd.openxmlformats-officedocument.presentationml.presentation",
             "svg" => "image/svg+xml",
             "txt" => "text/plain",
             "webm" => "video/webm",
             "webp" => "image/webp",
             "xls" => "application/vnd.ms-excel",
-            "xlsx" => "application/vnd.open-xmlformats-officedocument.spreadsheetml.sheet",
+            "xlsx" => "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet",
             "3gp" => "video/3gp",
             _ => "application/octet-stream",
         };
@@ -66,7 +66,7 @@ public class AlrivelFile
         {
             return FileType.Text;
         }
-        else if (Extension == ".ppt")
+        else if (Extension == ".ppt" || Extension == ".pptx")
         {
             return FileType.PowerPoint;
         }

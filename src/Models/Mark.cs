@@ -274,11 +274,11 @@ public class Mark
             double ym = sumY / (double)n;
             if ((res - ym) / ym > 0.1)
             {
-                res = (int)((res * 0.25) + ym);
+                res = (int)(((res - ym) * 0.25) + ym);
             }
             else if ((res - ym) / ym < -0.1)
             {
-                res = (int)(ym - (res * 0.25));
+                res = (int)(ym - ((ym - res) * 0.25));
             }
             if (res < 0 || res > 100)
             {

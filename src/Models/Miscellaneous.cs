@@ -627,7 +627,7 @@ namespace GarraTix.Models
                                        <br/>
                                        <div style='font-weight:normal'><i>{Html(org?.MottoText)}</i></div>
                                    </div>
-                               </div><div style='width:100%; color:${org?.NameFont}; text-align:center; font-weight:bold; font-size:18pt;'>Report Card</div>
+                               </div><div style='width:100%; color:{org?.NameColour}; text-align:center; font-weight:bold; font-size:18pt;'>Report Card</div>
                                <div class='prof'>
                                    <table style='width:100%; background:white;'>
                                        <tr>

@@ -55,7 +55,7 @@ public class Newsletter
             {
                 return FileType.Text;
             }
-            else if (type == ".ppt")
+            else if (type == ".ppt" || type == ".pptx")
             {
                 return FileType.PowerPoint;
             }

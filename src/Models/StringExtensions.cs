@@ -4,11 +4,12 @@ using System.Text;
 namespace ExtensionMethods;
 
 /// <summary>
-/// Encrypts the passwords that the Dtos carry and gives them back decrypted
+/// Encrypts the passwords that the Dtos carry and gives them back decrypted,
+/// with a key made from the GARRATIX_PASSWORD_KEY setting
 /// </summary>
 public static class StringExtensions
 {
-    private static readonly byte[] Key = SHA256.HashData(Encoding.UTF8.GetBytes(nameof(GarraTix)));
+    private static readonly byte[] Key = SHA256.HashData(Encoding.UTF8.GetBytes(Environment.GetEnvironmentVariable("GARRATIX_PASSWORD_KEY") ?? nameof(GarraTix)));
 
     public static string? Encrypt(this string? text)
     {

@@ -60,7 +60,8 @@ public class Student
             if (Dob != null)
             {
                 DateTime dt = (DateTime)Dob;
-                return (int)(DateTime.Now - dt).TotalDays / 365;
+                int age = DateTime.Today.Year - dt.Year;
+                return dt.Date > DateTime.Today.AddYears(-age) ? age - 1 : age;
             }
             return 0;
         }

@@ -31,10 +31,13 @@ public class FileTests
         foreach (var (extension, type) in new[] { ("docm", FileType.Word), ("gif", FileType.Pic), ("mkv", FileType.Video), ("xlsm", FileType.Excel), ("txt", FileType.Text), ("ppt", FileType.PowerPoint), ("zip", FileType.Unknown), (null, FileType.Unknown) })
             Assert.Equal(type, AlrivelFile.GetType(extension));
         Assert.Equal(FileType.Pic, new Answer { FileName = "a.JPEG" }.Type);
+        Assert.Equal(FileType.PowerPoint, new Answer { FileName = "slides.pptx" }.Type);
         Assert.Equal(FileType.Unknown, new Assignment { Name = "notes" }.Type);
         Assert.Equal(FileType.Text, new Newsletter { Name = "news.txt" }.Type);
 
         Assert.Equal("application/vnd.openxmlformats-officedocument.wordprocessingml.document", AlrivelFile.GetMime("DOCX"));
+        Assert.Equal("application/vnd.openxmlformats-officedocument.presentationml.presentation", AlrivelFile.GetMime("pptx"));
+        Assert.Equal("application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", AlrivelFile.GetMime("xlsx"));
         Assert.Equal("application/octet-stream", AlrivelFile.GetMime("zip"));
         Assert.Equal(string.Empty, AlrivelFile.GetMime(""));
         Assert.Equal(string.Empty, AlrivelFile.GetExtension(null!));

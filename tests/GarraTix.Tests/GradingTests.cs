@@ -71,10 +71,11 @@ public class GradingTests
             ([], 0),
             ([64], 64),
             ([50, 50], 50),
-            ([40, 50, 60], 67),
-            ([60, 50, 40], 42),
-            ([10, 90, 100], 85),
-            ([80, 90, 100], 100),
+            ([40, 50, 60], 55),
+            ([60, 50, 40], 45),
+            ([90, 50, 10], 30),
+            ([10, 90, 100], 89),
+            ([80, 90, 100], 95),
         };
         foreach (var (marks, forecast) in cases)
         {
@@ -101,8 +102,8 @@ public class GradingTests
         Assert.Equal((50, "D"), (statistic.Average.Mark, statistic.Average.Symbol));
         Assert.Equal((60, "C"), (statistic.Highest.Mark, statistic.Highest.Symbol));
         Assert.Equal((40, "E"), (statistic.Lowest.Mark, statistic.Lowest.Symbol));
-        Assert.Equal((67, "C"), (statistic.Forecast.Mark, statistic.Forecast.Symbol));
-        Assert.Equal(67, statistic.Target.Mark);
+        Assert.Equal((55, "D"), (statistic.Forecast.Mark, statistic.Forecast.Symbol));
+        Assert.Equal(55, statistic.Target.Mark);
         Assert.Equal(FormLevel.Ordinary, statistic.Target.Level);
         Assert.Equal(1, statistic.Tests);
         Assert.Equal(2, statistic.OtherWork);

@@ -39,6 +39,7 @@ public class RecordTests
         var transaction = (BookTransaction)new BookTransactionPost { Id = 3, CopyId = "C1", BorrowerId = "KS001", Type = Direction.Return, Description = "Back" };
         var transactionResult = (BookTransactionResult)transaction;
         Assert.Equal((3L, "C1", "KS001", Direction.Return, "Back"), (transactionResult.Id, transactionResult.CopyId, transactionResult.BorrowerId, transactionResult.Type, transactionResult.Description));
+        Assert.Equal("Chinua A.", new Author { Name = "Chinua  Achebe " }.ShortName);
         Assert.Null(new Book().Edition);
         Assert.Equal(("1st", "3rd", "4th"), (new Book { EditionNumber = 1 }.Edition, new Book { EditionNumber = 3 }.Edition, new Book { EditionNumber = 4 }.Edition));
     }
@@ -97,9 +98,10 @@ public class RecordTests
             Assert.Equal((year, level), (FormInYear(year).CurrentForm, FormInYear(year).Level));
             Assert.Equal(level, ((FormResult)FormInYear(year)).Level);
         }
-        var notJoined = new Form { FormYear = 4 };
-        Assert.Equal((4, FormLevel.Junior), (notJoined.CurrentForm, notJoined.Level));
-        Assert.Equal((4, FormLevel.Junior), (((FormResult)notJoined).CurrentForm, ((FormResult)notJoined).Level));
+        var notJoined = new Form { FormYear = 4, Group = "B" };
+        Assert.Equal((4, FormLevel.Ordinary), (notJoined.CurrentForm, notJoined.Level));
+        Assert.Equal((4, FormLevel.Ordinary), (((FormResult)notJoined).CurrentForm, ((FormResult)notJoined).Level));
+        Assert.Equal("Form 4B", ((Form)(FormPost)notJoined).Name);
     }
 
     [Fact]

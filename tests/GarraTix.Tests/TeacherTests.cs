@@ -24,9 +24,9 @@ public class TeacherTests
         Assert.Equal(3, rating.Lowest);
         Assert.Equal(4, rating.Highest);
         Assert.Equal(2, rating.Count);
-        Assert.Equal(4.75, rating.Forecast);
-        Assert.Equal(4.75, rating.Target);
-        Assert.Equal(3, TeacherRating.ForeCast([4, 3]));
+        Assert.Equal(3.875, rating.Forecast);
+        Assert.Equal(3.875, rating.Target);
+        Assert.Equal(3.125, TeacherRating.ForeCast([4, 3]));
         Assert.Equal(0, new TeacherRating().Forecast);
 
         Assert.Equal("Smith, John.Peter.", new TeacherDto { Name = " John Peter Smith " }.FormalName);

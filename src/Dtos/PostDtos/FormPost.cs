@@ -10,7 +10,7 @@ public class FormPost
     public bool IsActive { get; set; }
     public DateTime DateCreated { get; set; }
     public string Description { get; set; }
-    public int Yoj { get; set; }
+    public int? Yoj { get; set; }
 
     public static explicit operator Form(FormPost form)
     {
@@ -38,7 +38,7 @@ public class FormPost
             Id = form.Id,
             IsActive = form.IsActive,
             TeacherId = form.TeacherId,
-            Yoj = form.Yoj.GetValueOrDefault()
+            Yoj = form.Yoj
         };
     }
 
@@ -53,7 +53,7 @@ public class FormPost
             Id = form.Id,
             IsActive = form.IsActive,
             TeacherId = form.TeacherId,
-            Yoj = form.Yoj.GetValueOrDefault()
+            Yoj = form.Yoj
         };
     }
 }

@@ -24,7 +24,7 @@ public class FormResult
             return FormYear;
         }
     }
-    public FormLevel Level => (DateTime.Now.Year - Yoj + FormYear) switch
+    public FormLevel Level => CurrentForm switch
     {
         1 or 2 => FormLevel.Junior,
         3 or 4 => FormLevel.Ordinary,

@@ -32,6 +32,8 @@ namespace GarraTix.ResultDtos
                     return null;
 
                 var number = EditionNumber.Value.ToString();
+                if (EditionNumber.Value % 100 is 11 or 12 or 13)
+                    return number + "th";
                 if (number.EndsWith('1'))
                     return number + "st";
                 if (number.EndsWith('2'))

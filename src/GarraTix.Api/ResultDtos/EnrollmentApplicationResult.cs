@@ -123,7 +123,8 @@ namespace GarraTix.ResultDtos
         {
             get
             {
-                return (int)(DateTime.Now - Dob).TotalDays / 365;
+                int age = DateTime.Today.Year - Dob.Year;
+                return Dob.Date > DateTime.Today.AddYears(-age) ? age - 1 : age;
             }
         }
 

@@ -127,11 +127,11 @@ public class MarkComputations
             
             if ((d - avg) / avg > .1)
             {
-                d = (int)(d * .25 + avg);
+                d = (int)((d - avg) * .25 + avg);
             }
             else if ((d - avg) / avg < -.1)
             {
-                d = (int)(avg - d * .25);
+                d = (int)(avg - (avg - d) * .25);
             }
 
             if (d < 0 || d > 100)

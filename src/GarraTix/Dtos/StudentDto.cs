@@ -34,7 +34,8 @@ public class StudentDto
             if (Dob.HasValue)
             {
                 var dob = Dob.Value;
-                return (int) (DateTime.Now - dob).TotalDays / 365;
+                var age = DateTime.Today.Year - dob.Year;
+                return dob.Date > DateTime.Today.AddYears(-age) ? age - 1 : age;
             }
             return 0;
         }

@@ -32,7 +32,7 @@ namespace GarraTix.Timetable.Models
 		{
 			get
 			{
-				var bits = Class.Description.Split(' ');
+				var bits = Class.Description.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 				if (bits.Length == 1)
                 {
 					if (bits[0].Length > 2)

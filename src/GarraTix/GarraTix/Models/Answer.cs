@@ -58,7 +58,7 @@ namespace GarraTix.Models
                 {
                     returnType = Enums.FileType.Text;
                 }
-                else if (extension == ".ppt")
+                else if (extension == ".ppt" || extension == ".pptx")
                 {
                     returnType = Enums.FileType.PowerPoint;
                 }

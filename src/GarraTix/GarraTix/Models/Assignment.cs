@@ -49,7 +49,7 @@ namespace GarraTix.Models
                 {
                     returnType = Enums.FileType.Text;
                 }
-                else if (extension == ".ppt")
+                else if (extension == ".ppt" || extension == ".pptx")
                 {
                     returnType = Enums.FileType.PowerPoint;
                 }
@@ -116,7 +116,7 @@ namespace GarraTix.Models
                 int days = (int)timeLapsed.TotalDays;
                 int seconds = (int)timeLapsed.TotalSeconds;
 
-                if (minutes < 0)
+                if (timeLapsed < TimeSpan.Zero)
                 {
                     remaining = "Overdue";
                 }

@@ -12,7 +12,7 @@ namespace GarraTix.Models
         {
             get
             {
-                string[] name = Name.Split(' ');
+                string[] name = Name.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 
                 if (name.Length > 0)
                 {

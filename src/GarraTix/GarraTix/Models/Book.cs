@@ -32,6 +32,11 @@ namespace GarraTix.Models
 
                 string eden = EditionNumber.Value.ToString();
 
+                if (EditionNumber.Value % 100 is 11 or 12 or 13)
+                {
+                    return eden + "th";
+                }
+
                 if (eden.EndsWith('1'))
                 {
                     return eden + "st";

@@ -48,7 +48,8 @@ namespace GarraTix.Models
         {
             get
             {
-                return (int)((DateTime.Now - Dob).TotalDays / 365);
+                int age = DateTime.Today.Year - Dob.Year;
+                return Dob.Date > DateTime.Today.AddYears(-age) ? age - 1 : age;
             }
         }
 

@@ -46,7 +46,7 @@ namespace GarraTix.Models
             get
             {
 
-                int? currentSeniority = DateTime.Now.Year - this.Yoj;
+                int? currentSeniority = DateTime.Now.Year - (this.Yoj ?? DateTime.Now.Year);
 
                 int? level = currentSeniority + FormYear;
 
