@@ -46,9 +46,7 @@ namespace GarraTix.Models
             get
             {
 
-                int? currentSeniority = DateTime.Now.Year - (this.Yoj ?? DateTime.Now.Year);
-
-                int? level = currentSeniority + FormYear;
+                int? level = CurrentForm;
 
                 if (level == 1 || level == 2)
                 {
