@@ -1,6 +1,6 @@
 using GarraTix.Models;
 using GarraTix.Models.Enums;
-using ExtensionMethods;
+using GarraTix.ExtensionMethods;
 
 namespace GarraTix.Dtos;
 

@@ -1,6 +1,6 @@
 using System.Text;
 using GarraTix.Models;
-using ExtensionMethods;
+using GarraTix.ExtensionMethods;
 
 namespace GarraTix.Dtos;
 

@@ -1,7 +1,7 @@
 using System.Security.Cryptography;
 using System.Text;
 
-namespace ExtensionMethods;
+namespace GarraTix.ExtensionMethods;
 
 /// <summary>
 /// Encrypts the passwords that the Dtos carry and gives them back decrypted,

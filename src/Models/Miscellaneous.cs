@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Text;
-using ExtensionMethods;
+using GarraTix.ExtensionMethods;
 using GarraTix.Dtos;
 using GarraTix.Models.Enums;
 using GarraTix.Models;
