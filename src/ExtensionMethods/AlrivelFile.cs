@@ -81,9 +81,9 @@ public class AlrivelFile
         if (FileName == null) return string.Empty;
         try
         {
-            string[] s3 = FileName.Split(".");
-            if (s3.Length == 0) return string.Empty;
-            return s3.Last();
+            string[] parts = FileName.Split(".");
+            if (parts.Length == 0) return string.Empty;
+            return parts.Last();
         }
         catch
         {

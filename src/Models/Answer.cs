@@ -32,8 +32,8 @@ namespace GarraTix.Models
             {
                 Enums.FileType returnType = Enums.FileType.Unknown;
 
-                string[] temp = FileName.Split(".");
-                string extension = "." + temp[temp.Length - 1];
+                string[] parts = FileName.Split(".");
+                string extension = "." + parts[parts.Length - 1];
                 extension = extension.ToLower();
 
 

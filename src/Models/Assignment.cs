@@ -23,8 +23,8 @@ namespace GarraTix.Models
             {
                 Enums.FileType returnType = Enums.FileType.Unknown;
 
-                string[] temp = Name.Split(".");
-                string extension = "." + temp[temp.Length - 1];
+                string[] parts = Name.Split(".");
+                string extension = "." + parts[parts.Length - 1];
                 extension = extension.ToLower();
 
 

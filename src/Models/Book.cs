@@ -30,27 +30,27 @@ namespace GarraTix.Models
                     return null;
                 }
 
-                string eden = EditionNumber.Value.ToString();
+                string number = EditionNumber.Value.ToString();
 
                 if (EditionNumber.Value % 100 is 11 or 12 or 13)
                 {
-                    return eden + "th";
+                    return number + "th";
                 }
 
-                if (eden.EndsWith('1'))
+                if (number.EndsWith('1'))
                 {
-                    return eden + "st";
+                    return number + "st";
                 }
-                if (eden.EndsWith('2'))
+                if (number.EndsWith('2'))
                 {
-                    return eden + "nd";
+                    return number + "nd";
                 }
-                if (eden.EndsWith('3'))
+                if (number.EndsWith('3'))
                 {
-                    return eden + "rd";
+                    return number + "rd";
                 }
 
-                return eden + "th";
+                return number + "th";
             }
         }
 

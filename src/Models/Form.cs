@@ -46,7 +46,7 @@ namespace GarraTix.Models
             get
             {
 
-                int? level = CurrentForm;
+                int level = CurrentForm;
 
                 if (level == 1 || level == 2)
                 {

@@ -34,8 +34,7 @@ public class Mark
         {
             if (Work is not null && Work.PossibleMark != 0)
             {
-                int s = Score, t = Work.PossibleMark;
-                return (int)(s / (double)t * 100);
+                return (int)(Score / (double)Work.PossibleMark * 100);
             }
             return 0;
         }
@@ -45,8 +44,6 @@ public class Mark
     {
         if (score is not null && possibleMark is not null && possibleMark is not 0)
         {
-            score = (int)score;
-            possibleMark = (int)possibleMark;
             return (int)((score / (float)possibleMark) * 100);
         }
         return 0;

@@ -27,17 +27,17 @@ public class Meeting
     }
     public bool IsCurrent
     {
-        get { return (DateTime.Now >= StartTime && DateTime.Now <= EndTime) ? true : false; }
+        get { return DateTime.Now >= StartTime && DateTime.Now <= EndTime; }
     }
 
     public bool Expired
     {
-        get { return (EndTime < DateTime.Now) ? true : false; }
+        get { return EndTime < DateTime.Now; }
     }
 
     public bool IsDue
     {
-        get { return (StartTime > DateTime.Now) ? true : false; }
+        get { return StartTime > DateTime.Now; }
     }
 
     [JsonIgnore]
