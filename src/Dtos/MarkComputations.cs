@@ -97,7 +97,7 @@ public class MarkComputations
     
     public static int ForeCastMark(IEnumerable<int> marks)
     {
-        int d = default;
+        int forecast = default;
         var marksList = marks.ToList();
         if (marksList.Count > 1)
         {
@@ -120,30 +120,30 @@ public class MarkComputations
                 sumY2 += (int)Math.Pow(kvp.Value, 2);
             }
             int n = dict.Count;
-            double M = ((n * sumXY) - sumX * sumY) / (n * sumX2 - Math.Pow(sumX, 2));
-            d = (int)((sumY - M * sumX) / n + M * x);
+            double m = ((n * sumXY) - sumX * sumY) / (n * sumX2 - Math.Pow(sumX, 2));
+            forecast = (int)((sumY - m * sumX) / n + m * x);
 
             double avg = (double)sumY / n;
             
-            if ((d - avg) / avg > .1)
+            if ((forecast - avg) / avg > .1)
             {
-                d = (int)((d - avg) * .25 + avg);
+                forecast = (int)((forecast - avg) * .25 + avg);
             }
-            else if ((d - avg) / avg < -.1)
+            else if ((forecast - avg) / avg < -.1)
             {
-                d = (int)(avg - (avg - d) * .25);
+                forecast = (int)(avg - (avg - forecast) * .25);
             }
 
-            if (d < 0 || d > 100)
+            if (forecast < 0 || forecast > 100)
             {
-                d = (int) ((avg + d) / 2);
+                forecast = (int) ((avg + forecast) / 2);
             }
             
-            d = d < 0 ? 0 : d;
-            d = d > 100 ? 100 : d;
+            forecast = forecast < 0 ? 0 : forecast;
+            forecast = forecast > 100 ? 100 : forecast;
         }
-        else d = marksList.FirstOrDefault();
+        else forecast = marksList.FirstOrDefault();
         
-        return d;
+        return forecast;
     }
 }

@@ -18,19 +18,18 @@ public class ReportCard
     public static string GetPosition(string uniqueIdentifier, IEnumerable<ReportSubjectMark> marks)
     {
         marks = marks.OrderByDescending(o => o.Mark).ToList();
-        var enumerable = marks as ReportSubjectMark[] ?? marks.ToArray();
-        var marksList = enumerable.ToList();
-        var marksList2 = new List<ReportSubjectMark>();
+        var marksList = marks.ToList();
+        var scoredMarks = new List<ReportSubjectMark>();
         foreach (var subjectMark in marksList)
         {
             if (subjectMark.Mark > 0)
             {
-                marksList2.Add(subjectMark);
+                scoredMarks.Add(subjectMark);
             }
         }
 
-        marksList = marksList2;
-        int upwardPositon = 1;
+        marksList = scoredMarks;
+        int upwardPosition = 1;
         for (int i = 0; i < marksList.Count; i++)
         {
             var item = marksList[i];
@@ -46,21 +45,20 @@ public class ReportCard
                 {
                     item.Position = previous.Position;
                 }
-                else item.Position = upwardPositon;
+                else item.Position = upwardPosition;
             }
 
             marksList[i] = item;
-            upwardPositon++;
+            upwardPosition++;
         }
 
-        int poss = 0;
+        int position = 0;
         foreach (var mk in marksList.Where(itm => itm.StudentId.ToLower() == uniqueIdentifier.ToLower()))
         {
-            poss = mk.Position;
+            position = mk.Position;
             break;
         }
 
-        int position = poss;
         return position > 0 ? $"{position}/{marksList.Count}" : string.Empty;
     }
 

@@ -11,8 +11,8 @@ namespace GarraTix.Interfaces
         Task<IEnumerable<AssessmentDto>> GetAssessments();
         Task<IEnumerable<AssessmentDto>> GetAssessments(string teacherId);
         Task<AssessmentDto> GetAssessment(long id);
-        Task<OperationResult> Add(TeacherAssessmentPost profile);
-        Task<OperationResult> Edit(TeacherAssessmentPost profile);
+        Task<OperationResult> Add(TeacherAssessmentPost assessment);
+        Task<OperationResult> Edit(TeacherAssessmentPost assessment);
         Task<OperationResult> Delete(long id);
     }
 }

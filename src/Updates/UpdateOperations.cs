@@ -63,9 +63,8 @@ namespace GarraTix.Updates
             List<T> items = new();
             List<UpdateItem> updates = new();
             updates.AddRange(from x in updateItems where x.UpdateType == updateType && x.DataType == itemType select x);
-            updateItems = updates;
 
-            foreach (var ui in updateItems) 
+            foreach (var ui in updates) 
             {
                 var item = JsonSerializer.Deserialize<T>(ui.Json);
                 if (item != null)
