@@ -391,42 +391,42 @@ namespace GarraTix.Models
                             </div>";
         }
         public static string GetPerformanceHtml(PerformanceCheck check){
-            StringBuilder subjectHeaders = new StringBuilder();
+            StringBuilder performanceTable = new StringBuilder();
             if(check != null){
-                subjectHeaders.Append($@"<table style='width:100%;border-collapse:collapse;' border='1'>
+                performanceTable.Append($@"<table style='width:100%;border-collapse:collapse;' border='1'>
                                 <thead>
                                     <tr>
                                         <th rowspan=""2"">Student</th>");
                 if(check.ClassPerformances != null)
                     foreach(var cp in check.ClassPerformances)
                     {
-                        subjectHeaders.Append($"<th colspan=\"2\" class=\"text-center\">{Html(cp.Class?.Subject.Name)}</th>");
+                        performanceTable.Append($"<th colspan=\"2\" class=\"text-center\">{Html(cp.Class?.Subject.Name)}</th>");
                     }
-                subjectHeaders.Append("</tr>");
+                performanceTable.Append("</tr>");
                 if(check.ClassPerformances != null){
-                    subjectHeaders.Append("<tr>");
+                    performanceTable.Append("<tr>");
                     foreach(var cp in check.ClassPerformances)
                     {
-                        subjectHeaders.Append(@"<th class=""text-center"">Mark <br />(%)</th>
+                        performanceTable.Append(@"<th class=""text-center"">Mark <br />(%)</th>
                                     <th class=""text-center"">Symbol</th>");
                     }
-                    subjectHeaders.Append("</tr>");
+                    performanceTable.Append("</tr>");
                 }
-                subjectHeaders.Append("</thead><tbody>");
+                performanceTable.Append("</thead><tbody>");
                 if(check.Students != null)
                     foreach(var stud in check.Students){
-                        subjectHeaders.Append($@"<tr>
+                        performanceTable.Append($@"<tr>
                         <td>{Html(stud.FullName)}</td>");
                         if(check.ClassPerformances != null)
                             foreach(var cp in check.ClassPerformances)
                             {                            
                                 var (entry, isPass) = GetEntry(stud.Id, cp.PerformanceEntries, check.Form);
                                 if(isPass){
-                                    subjectHeaders.Append($@"<td class=""text-center text-success"">{entry?.PercentageMark}</td>
+                                    performanceTable.Append($@"<td class=""text-center text-success"">{entry?.PercentageMark}</td>
                                     <td class=""text-center text-success"">{Html(entry?.Symbol)}</td>");
                                 }
                                 else{
-                                    subjectHeaders.Append($@"<td class=""text-center text-danger"">{entry?.PercentageMark}</td>
+                                    performanceTable.Append($@"<td class=""text-center text-danger"">{entry?.PercentageMark}</td>
                                     <td class=""text-center text-danger"">{Html(entry?.Symbol)}</td>");
                                 }
                             }
@@ -469,7 +469,7 @@ namespace GarraTix.Models
                             <body>
                                 <div class='page'> 
                                     <h1>Performance Check</h1>    
-                                    {subjectHeaders}
+                                    {performanceTable}
                                 </div>
                             </body>
                         </html>";
@@ -591,7 +591,7 @@ namespace GarraTix.Models
                     badNotes =  sbNote.ToString();
                 }
             }
-            string distutions = $@"<tr>
+            string teacherCommentRow = $@"<tr>
                                 <td style='width:25%;text-align:right'>Teacher's Comment:</td>
                                 <td colspan='2' style='font-weight:bold; color:{org?.NameColour}'>{Html(reportCard.ClassTeacherComment)}</td>           
                             </tr>";
@@ -600,17 +600,16 @@ namespace GarraTix.Models
                                    {badNotes}
                                    <table style='width:100%; background:white;'>
                                         <tbody>
-                                            {distutions}
+                                            {teacherCommentRow}
                                         </tbody>
                                    </table>
                             ";
             
             StringBuilder sbRCard = new StringBuilder(string.Empty);
             foreach(var x in reportCard.Entries){
-                int mark = x.Mark;
                 string color = x.IsPass ? "green" : "red";
                 var row = $@"<tr>
-                               <td>{Html(x.Subject)}</td><td style='text-align:center; color:{color}'>{mark}</td><td style='text-align:center; color:{color}'>{Html(x.Symbol)}</td><td style='text-align:center; color:{color}'>{x.Consultation}</td>
+                               <td>{Html(x.Subject)}</td><td style='text-align:center; color:{color}'>{x.Mark}</td><td style='text-align:center; color:{color}'>{Html(x.Symbol)}</td><td style='text-align:center; color:{color}'>{x.Consultation}</td>
                                <td style='text-align:center'>{x.Position}</td>
                                <td>{Html(x.Comment)}</td>
                                <td style='text-align:center'>{Html(x?.Teacher)}</td>
