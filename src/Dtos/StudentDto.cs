@@ -34,8 +34,7 @@ public class StudentDto
             if (Dob.HasValue)
             {
                 var dob = Dob.Value;
-                var age = DateTime.Today.Year - dob.Year;
-                return dob.Date > DateTime.Today.AddYears(-age) ? age - 1 : age;
+                return dob.AgeToday();
             }
             return 0;
         }

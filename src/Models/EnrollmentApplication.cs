@@ -1,4 +1,5 @@
 using System;
+using GarraTix.ExtensionMethods;
 using System.Text.Json.Serialization;
 
 namespace GarraTix.Models
@@ -48,8 +49,7 @@ namespace GarraTix.Models
         {
             get
             {
-                int age = DateTime.Today.Year - Dob.Year;
-                return Dob.Date > DateTime.Today.AddYears(-age) ? age - 1 : age;
+                return Dob.AgeToday();
             }
         }
 

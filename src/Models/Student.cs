@@ -1,6 +1,7 @@
 using System.ComponentModel.DataAnnotations.Schema;
 using GarraTix.Models.Enums;
 using System.Text.Json.Serialization;
+using GarraTix.ExtensionMethods;
 
 namespace GarraTix.Models;
 
@@ -60,8 +61,7 @@ public class Student
             if (Dob != null)
             {
                 DateTime dt = (DateTime)Dob;
-                int age = DateTime.Today.Year - dt.Year;
-                return dt.Date > DateTime.Today.AddYears(-age) ? age - 1 : age;
+                return dt.AgeToday();
             }
             return 0;
         }

@@ -1,6 +1,7 @@
 using GarraTix.Models;
 using GarraTix.Models.Enums;
 using System;
+using GarraTix.ExtensionMethods;
 
 namespace GarraTix.ResultDtos
 {
@@ -123,8 +124,7 @@ namespace GarraTix.ResultDtos
         {
             get
             {
-                int age = DateTime.Today.Year - Dob.Year;
-                return Dob.Date > DateTime.Today.AddYears(-age) ? age - 1 : age;
+                return Dob.AgeToday();
             }
         }
 
