@@ -1,3 +1,4 @@
+using GarraTix.Dtos;
 using GarraTix.Models.Enums;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Text.Json.Serialization;
@@ -246,44 +247,6 @@ public class Mark
 
     public static int ForeCastMark(IEnumerable<int> marks)
     {
-        List<int> mks = marks.ToList();
-        if (mks.Count > 1)
-        {
-            int res = 0;
-            int sumX = 0, sumY = 0, sumXy = 0, sumXSq = 0, sumYSq = 0, x = 1;
-            Dictionary<int, int> vals = [];
-            foreach (var d in mks)
-            {
-                vals.Add(x, d);
-                x++;
-            }
-            foreach (KeyValuePair<int, int> item in vals)
-            {
-                sumX += item.Key;
-                sumY += item.Value;
-                sumXy += item.Key * item.Value;
-                sumXSq += (int)Math.Pow(item.Key, 2);
-                sumYSq += (int)Math.Pow(item.Value, 2);
-            }
-            int n = vals.Count;
-            double m = ((n * sumXy) - (sumX * sumY)) / ((n * sumXSq) - Math.Pow(sumX, 2));
-            res = (int)(((sumY - (m * sumX)) / n) + (m * x));
-            double ym = sumY / (double)n;
-            if ((res - ym) / ym > 0.1)
-            {
-                res = (int)(((res - ym) * 0.25) + ym);
-            }
-            else if ((res - ym) / ym < -0.1)
-            {
-                res = (int)(ym - ((ym - res) * 0.25));
-            }
-            if (res < 0 || res > 100)
-            {
-                res = (int)((ym + res) / 2);
-            }
-            res = res < 0 ? 0 : (res > 100 ? 100 : res);
-            return res;
-        }
-        return mks.FirstOrDefault();
+        return MarkComputations.ForeCastMark(marks);
     }
 }
